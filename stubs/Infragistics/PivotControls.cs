@@ -1,0 +1,45 @@
+// Plain stand-in for the vendor's WPF pivot slicer, grid and data selector: empty controls that
+// take the flat-data source. They draw nothing.
+using System.Windows.Controls;
+using System.Windows.Markup;
+using Infragistics.Olap.FlatData;
+
+[assembly: XmlnsDefinition("http://schemas.infragistics.com/xaml", "Infragistics.Controls.Grids")]
+
+namespace Infragistics.Controls.Grids
+{
+    public class XamPivotDataSlicer : Control
+    {
+        private FlatDataSource _slicerProvider;
+
+        public FlatDataSource SlicerProvider
+        {
+            get { return _slicerProvider; }
+            set { _slicerProvider = value; }
+        }
+    }
+
+    public class XamPivotGrid : Control
+    {
+        private FlatDataSource _dataSource;
+
+        public FlatDataSource DataSource
+        {
+            get { return _dataSource; }
+            set { _dataSource = value; }
+        }
+
+        public bool AllowSuperCompactLayout { get; set; }
+    }
+
+    public class XamPivotDataSelector : Control
+    {
+        private FlatDataSource _dataSource;
+
+        public FlatDataSource DataSource
+        {
+            get { return _dataSource; }
+            set { _dataSource = value; }
+        }
+    }
+}
