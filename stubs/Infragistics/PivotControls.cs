@@ -1,5 +1,5 @@
 // Plain stand-in for the vendor's WPF pivot slicer, grid and data selector: empty controls that
-// take the flat-data source. They draw nothing.
+// take the flat-data source and start its initialization. They draw nothing.
 using System.Windows.Controls;
 using System.Windows.Markup;
 using Infragistics.Olap.FlatData;
@@ -15,7 +15,7 @@ namespace Infragistics.Controls.Grids
         public FlatDataSource SlicerProvider
         {
             get { return _slicerProvider; }
-            set { _slicerProvider = value; }
+            set { _slicerProvider = value; value?.Initialize(); }
         }
     }
 
@@ -26,7 +26,7 @@ namespace Infragistics.Controls.Grids
         public FlatDataSource DataSource
         {
             get { return _dataSource; }
-            set { _dataSource = value; }
+            set { _dataSource = value; value?.Initialize(); }
         }
 
         public bool AllowSuperCompactLayout { get; set; }
@@ -39,7 +39,7 @@ namespace Infragistics.Controls.Grids
         public FlatDataSource DataSource
         {
             get { return _dataSource; }
-            set { _dataSource = value; }
+            set { _dataSource = value; value?.Initialize(); }
         }
     }
 }
