@@ -86,6 +86,7 @@ namespace PivotExpandIssue
         /// </summary>
         IEnumerable<DataItem> BuildData()
         {
+            var now = DateTime.Now;
             for (var i = 0; i < 2; i++)
             {
                 var book = "book" + i;
@@ -112,12 +113,11 @@ namespace PivotExpandIssue
                                             var factorVal = "factor" + factor;
                                             for (int maturity = 0; maturity < 2; maturity++)
                                             {
-                                                // DateTime.Now is read on every pass, so records
-                                                // that share a maturity index can differ by a few
-                                                // ticks and fall into separate Maturity members.
-                                                // AddYears(0) and AddYears(1) give two base dates
-                                                // one year apart.
-                                                DateTime maturityVal = DateTime.Now.AddYears(maturity);
+                                                // The current time is read once, so every record
+                                                // that shares a maturity index shares one Maturity
+                                                // member. AddYears(0) and AddYears(1) give two base
+                                                // dates one year apart.
+                                                DateTime maturityVal = now.AddYears(maturity);
                                                 for (int podShort = 0; podShort < 2; podShort++)
                                                 {
                                                     var podShortVal = "podShort" + podShort;
