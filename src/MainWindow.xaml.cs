@@ -52,7 +52,7 @@ namespace PivotExpandIssue
 
             // Subscribed after ItemsSource is set but before the source is handed to the controls,
             // so the handler is attached before the controls bind to it.
-            _dataSource.Initialized += MyFlatDataSource_OnInitialized;
+            _dataSource.Initialized += DataSource_OnInitialized;
 
             // The slicer, grid and selector share one data source instance, so filtering or field
             // changes in one are seen by the others.
@@ -71,7 +71,7 @@ namespace PivotExpandIssue
             pivotGrid.AllowSuperCompactLayout = true;
         }
 
-        void MyFlatDataSource_OnInitialized(object sender, EventArgs e)
+        void DataSource_OnInitialized(object sender, EventArgs e)
         {
 
             // Customizations are loaded only after initialization, when the cube and its
